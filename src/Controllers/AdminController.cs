@@ -1,0 +1,145 @@
+using SelvaRia.Models;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Web;
+using System.Web.Mvc;
+using System.Web.UI.WebControls;
+
+namespace SelvaRia.Controllers
+{
+    public class AdminController : Controller
+    {
+        myDBEntities1 dc = new myDBEntities1();
+
+        public ActionResult lgin()
+        {
+            Session["name"] = null;
+            return View();
+        }
+        public ActionResult Admin_Home()
+        {
+            string name=Request["username"];
+            string pass= Request["password"];
+            var user = dc.Users.Where(n => n.username == name).Where(n => n.password== pass);
+            if (user.Any())
+            {
+                Session["name"] = name;
+                return RedirectToAction("../Admin/index");
+            }
+            else
+            {
+                return RedirectToAction("Index");
+            }
+           
+        }
+        public ActionResult Index()
+        {
+            if (Session["name"] != null)
+            {
+                return View();
+            }
+            return RedirectToAction("lgin");
+           
+        }
+        public ActionResult blankpage()
+        {
+            if (Session["name"] != null)
+            {
+                return View();
+            }
+            return RedirectToAction("lgin");
+        }
+        public ActionResult charts()
+        {
+            if (Session["name"] != null)
+            {
+                return View(dc.MenProducts.ToList());
+            }
+            return RedirectToAction("lgin");
+        }
+        public ActionResult forms()
+        {
+            if (Session["name"] != null)
+            {
+                return View(dc.MenProducts.ToList());
+            }
+            return RedirectToAction("lgin");
+
+        }
+        public ActionResult Delete(int id)
+        {
+            var p = dc.MenProducts.Where(s => s.Id == id).First();
+            dc.MenProducts.Remove(p);
+            dc.SaveChanges();
+            return RedirectToAction("charts");
+        }
+        public ActionResult Edit(int id)
+        {
+            var p = dc.MenProducts.Where(s => s.Id == id).First();
+            ViewBag.Name = p.Name;
+            ViewBag.Des = p.Desp;
+            ViewBag.type = p.type;
+            ViewBag.ID = p.Id.ToString();
+            ViewBag.img = p.Img;
+            return View();
+        }
+        [HttpPost]
+        public ActionResult FUP()
+        {
+            int ID = int.Parse(Request["ID"].ToString());
+            string name = Request["name"].ToString();
+            string Des = Request["Des"];
+            string type = Request["type"];
+            var p = dc.MenProducts.Where(s => s.Id == ID).First();
+            
+                HttpPostedFileBase pth = Request.Files["Img"];
+            if (pth != null && pth.ContentLength > 0)
+            {
+                var filepath = "\\images\\" + pth.FileName;
+                p.Img = "/images/" + pth.FileName;
+                pth.SaveAs(Server.MapPath(filepath));
+            }
+            
+            p.Name = name;
+            p.Desp = Des;
+            p.type = type;
+            dc.SaveChanges();
+            return RedirectToAction("charts");
+        }
+        [HttpPost]
+        public ActionResult Save()
+        {
+            MenProduct p = new MenProduct();
+            string Name = Request["Name"];
+            p.Name = Name;
+            string type = Request["Cateogry"];
+            p.type = type;
+            string disp = Request["Desp"];
+            p.Desp = disp;
+            HttpPostedFileBase pth = Request.Files["Img"];
+            
+                var filepath = "\\images\\" + pth.FileName;
+                p.Img = "/images/" + pth.FileName;
+                pth.SaveAs(Server.MapPath(filepath));
+            
+            dc.MenProducts.Add(p);
+            dc.SaveChanges();
+            return RedirectToAction("forms");
+        }
+        public ActionResult tables()
+        {
+            if (Session["name"] != null)
+            {
+                return View();
+            }
+            return RedirectToAction("lgin");
+        }
+        public ActionResult logout()
+        {
+            Session.Clear();
+            return RedirectToAction("../Home/Index");
+        }
+    }
+
+}

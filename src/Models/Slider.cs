@@ -1,0 +1,8 @@
+namespace SelvaRia.Models
+{
+    public class Slider
+    {
+        public int Id { get; set; }
+        public string Path { get; set; }
+    }
+}
