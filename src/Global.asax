@@ -1,0 +1,1 @@
+<%@ Application Inherits="SelvaRia.MvcApplication" Language="C#" %>
