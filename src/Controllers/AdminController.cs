@@ -96,7 +96,7 @@ namespace SelvaRia.Controllers
                 HttpPostedFileBase pth = Request.Files["Img"];
             if (pth != null && pth.ContentLength > 0)
             {
-                var filepath = "\\images\\" + pth.FileName;
+                var filepath = "/images/" + pth.FileName;
                 p.Img = "/images/" + pth.FileName;
                 pth.SaveAs(Server.MapPath(filepath));
             }
@@ -119,7 +119,7 @@ namespace SelvaRia.Controllers
             p.Desp = disp;
             HttpPostedFileBase pth = Request.Files["Img"];
             
-                var filepath = "\\images\\" + pth.FileName;
+                var filepath = "/images/" + pth.FileName;
                 p.Img = "/images/" + pth.FileName;
                 pth.SaveAs(Server.MapPath(filepath));
             
