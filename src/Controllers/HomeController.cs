@@ -35,7 +35,7 @@ namespace SelvaRia.Controllers
                     TOMailList.Add(ToEmail);
                 }
                 MailMessage msg = new MailMessage();
-                SmtpClient smtp = new SmtpClient("smtp.gmail.com");
+                SmtpClient smtp = new SmtpClient(Environment.GetEnvironmentVariable("SMTP_HOST") ?? "smtp.gmail.com");
                 msg.Body = "I am " + Request["name"] + "\n " + Request["email"] + "\n Message\n" + Request["message"];
                 msg.From = new MailAddress(fromemail);
                 foreach (MailAddress personalemailAddress in TOMailList)
