@@ -1,6 +1,7 @@
 using SelvaRia.Models;
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Web;
 using System.Web.Mvc;
@@ -69,6 +70,7 @@ namespace SelvaRia.Controllers
         }
         public ActionResult Delete(int id)
         {
+            if (Session["name"] == null) return RedirectToAction("lgin");
             var p = dc.MenProducts.Where(s => s.Id == id).First();
             dc.MenProducts.Remove(p);
             dc.SaveChanges();
@@ -87,6 +89,7 @@ namespace SelvaRia.Controllers
         [HttpPost]
         public ActionResult FUP()
         {
+            if (Session["name"] == null) return RedirectToAction("lgin");
             int ID = int.Parse(Request["ID"].ToString());
             string name = Request["name"].ToString();
             string Des = Request["Des"];
@@ -94,10 +97,10 @@ namespace SelvaRia.Controllers
             var p = dc.MenProducts.Where(s => s.Id == ID).First();
             
                 HttpPostedFileBase pth = Request.Files["Img"];
-            if (pth != null && pth.ContentLength > 0)
+            if (pth != null && pth.ContentLength > 0 && new[] { ".jpg", ".jpeg", ".png", ".gif", ".webp" }.Contains(Path.GetExtension(pth.FileName).ToLower()))
             {
-                var filepath = "/images/" + pth.FileName;
-                p.Img = "/images/" + pth.FileName;
+                var filepath = "/images/" + Path.GetFileName(pth.FileName);
+                p.Img = filepath;
                 pth.SaveAs(Server.MapPath(filepath));
             }
             
@@ -110,6 +113,7 @@ namespace SelvaRia.Controllers
         [HttpPost]
         public ActionResult Save()
         {
+            if (Session["name"] == null) return RedirectToAction("lgin");
             MenProduct p = new MenProduct();
             string Name = Request["Name"];
             p.Name = Name;
@@ -118,11 +122,12 @@ namespace SelvaRia.Controllers
             string disp = Request["Desp"];
             p.Desp = disp;
             HttpPostedFileBase pth = Request.Files["Img"];
-            
-                var filepath = "/images/" + pth.FileName;
-                p.Img = "/images/" + pth.FileName;
+            if (pth != null && pth.ContentLength > 0 && new[] { ".jpg", ".jpeg", ".png", ".gif", ".webp" }.Contains(Path.GetExtension(pth.FileName).ToLower()))
+            {
+                var filepath = "/images/" + Path.GetFileName(pth.FileName);
+                p.Img = filepath;
                 pth.SaveAs(Server.MapPath(filepath));
-            
+            }
             dc.MenProducts.Add(p);
             dc.SaveChanges();
             return RedirectToAction("forms");

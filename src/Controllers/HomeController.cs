@@ -81,6 +81,7 @@ namespace SelvaRia.Controllers
             var user = dc.Users.Where(n => n.username == name).Where(n => n.password == pass);
             if (user.Any())
             {
+                Session["name"] = name;
                 return RedirectToAction("../Admin/Admin_Home");
             }
             else
