@@ -12,6 +12,7 @@ namespace SelvaRia.Controllers
     public class AdminController : Controller
     {
         myDBEntities1 dc = new myDBEntities1();
+        static readonly string[] pictures = { ".jpg", ".jpeg", ".png", ".gif", ".webp" };
 
         public ActionResult lgin()
         {
@@ -97,7 +98,7 @@ namespace SelvaRia.Controllers
             var p = dc.MenProducts.Where(s => s.Id == ID).First();
             
                 HttpPostedFileBase pth = Request.Files["Img"];
-            if (pth != null && pth.ContentLength > 0 && new[] { ".jpg", ".jpeg", ".png", ".gif", ".webp" }.Contains(Path.GetExtension(pth.FileName).ToLower()))
+            if (pth != null && pth.ContentLength > 0 && pictures.Contains(Path.GetExtension(pth.FileName).ToLower()))
             {
                 var filepath = "/images/" + Path.GetFileName(pth.FileName);
                 p.Img = filepath;
@@ -122,7 +123,7 @@ namespace SelvaRia.Controllers
             string disp = Request["Desp"];
             p.Desp = disp;
             HttpPostedFileBase pth = Request.Files["Img"];
-            if (pth != null && pth.ContentLength > 0 && new[] { ".jpg", ".jpeg", ".png", ".gif", ".webp" }.Contains(Path.GetExtension(pth.FileName).ToLower()))
+            if (pth != null && pth.ContentLength > 0 && pictures.Contains(Path.GetExtension(pth.FileName).ToLower()))
             {
                 var filepath = "/images/" + Path.GetFileName(pth.FileName);
                 p.Img = filepath;
