@@ -9,7 +9,7 @@ namespace SelvaRia.Controllers
 {
     public class ProductController : Controller
     {
-        myDBEntities1 obj = new myDBEntities1();
+        myDBEntities1 dc = new myDBEntities1();
         // GET: Product
         public ActionResult Index()
         {
@@ -17,15 +17,15 @@ namespace SelvaRia.Controllers
         }
         public ActionResult General()
         {
-            return View(obj.MenProducts.ToList());
+            return View(dc.MenProducts.ToList());
         }
         public ActionResult products()
         {
-            return View(obj.MenProducts.ToList());
+            return View(dc.MenProducts.ToList());
         }
         public ActionResult Women()
         {
-            return View(obj.MenProducts.ToList());
+            return View(dc.MenProducts.ToList());
         }
     }
 }
