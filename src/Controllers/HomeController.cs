@@ -24,7 +24,6 @@ namespace SelvaRia.Controllers
             try
             {
                 string fromemail = "site.sender@mailer.example";
-                string from_email = "site.sender@mailer.example";
                 string password = "<SMTP_PASSWORD>";
                 string toemail = "contact@clinic.example";
                 string[] ToMuliId = toemail.Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries);
@@ -44,7 +43,7 @@ namespace SelvaRia.Controllers
                 }
                 msg.Subject = Request["subject"];
                 smtp.Port = 587;
-                smtp.Credentials = new System.Net.NetworkCredential(from_email, password);//sender mail credintials
+                smtp.Credentials = new System.Net.NetworkCredential(fromemail, password);//sender mail credintials
                 smtp.EnableSsl = true;
                 smtp.DeliveryMethod = SmtpDeliveryMethod.Network;
                 smtp.Send(msg);
@@ -52,7 +51,7 @@ namespace SelvaRia.Controllers
             }
             catch (Exception ex)
             {
-                ViewBag.Message = ex.Message.ToString();
+                ViewBag.Message = ex.Message;
             }
 
             return View("contact");
