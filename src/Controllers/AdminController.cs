@@ -83,7 +83,7 @@ namespace SelvaRia.Controllers
             ViewBag.Name = p.Name;
             ViewBag.Des = p.Desp;
             ViewBag.type = p.type;
-            ViewBag.ID = p.Id.ToString();
+            ViewBag.ID = p.Id;
             ViewBag.img = p.Img;
             return View();
         }
@@ -91,18 +91,18 @@ namespace SelvaRia.Controllers
         public ActionResult FUP()
         {
             if (Session["name"] == null) return RedirectToAction("lgin");
-            int ID = int.Parse(Request["ID"].ToString());
+            int ID = int.Parse(Request["ID"]);
             string name = Request["name"].ToString();
             string Des = Request["Des"];
             string type = Request["type"];
             var p = dc.MenProducts.Where(s => s.Id == ID).First();
             
-                HttpPostedFileBase pth = Request.Files["Img"];
-            if (pth != null && pth.ContentLength > 0 && pictures.Contains(Path.GetExtension(pth.FileName).ToLower()))
+                HttpPostedFileBase file = Request.Files["Img"];
+            if (file != null && file.ContentLength > 0 && pictures.Contains(Path.GetExtension(file.FileName).ToLower()))
             {
-                var filepath = "/images/" + Path.GetFileName(pth.FileName);
+                var filepath = "/images/" + Path.GetFileName(file.FileName);
                 p.Img = filepath;
-                pth.SaveAs(Server.MapPath(filepath));
+                file.SaveAs(Server.MapPath(filepath));
             }
             
             p.Name = name;
@@ -116,18 +116,15 @@ namespace SelvaRia.Controllers
         {
             if (Session["name"] == null) return RedirectToAction("lgin");
             MenProduct p = new MenProduct();
-            string Name = Request["Name"];
-            p.Name = Name;
-            string type = Request["Cateogry"];
-            p.type = type;
-            string disp = Request["Desp"];
-            p.Desp = disp;
-            HttpPostedFileBase pth = Request.Files["Img"];
-            if (pth != null && pth.ContentLength > 0 && pictures.Contains(Path.GetExtension(pth.FileName).ToLower()))
+            p.Name = Request["Name"];
+            p.type = Request["Cateogry"];
+            p.Desp = Request["Desp"];
+            HttpPostedFileBase file = Request.Files["Img"];
+            if (file != null && file.ContentLength > 0 && pictures.Contains(Path.GetExtension(file.FileName).ToLower()))
             {
-                var filepath = "/images/" + Path.GetFileName(pth.FileName);
+                var filepath = "/images/" + Path.GetFileName(file.FileName);
                 p.Img = filepath;
-                pth.SaveAs(Server.MapPath(filepath));
+                file.SaveAs(Server.MapPath(filepath));
             }
             dc.MenProducts.Add(p);
             dc.SaveChanges();
